@@ -99,15 +99,15 @@ namespace KD调试软件
 
                     Form1.F1.DI6取反按钮.Enabled = !true;
                     Form1.F1.DI6恢复按钮.Enabled = !true;
-                    Form1.F1.DI6关联功能文本框.Text = "DI5关联功能文本框";
-                    Form1.F1.DI6输入状态灯.Text = "DI5输入状态灯";
+                    Form1.F1.DI6关联功能文本框.Text = "DI6关联功能文本框";
+                    Form1.F1.DI6输入状态灯.Text = "DI6输入状态灯";
                     Form1.F1.DI6输入状态灯.BackColor= System.Drawing.Color.WhiteSmoke;
 
 
                     Form1.F1.DI7取反按钮.Enabled = !true;
                     Form1.F1.DI7恢复按钮.Enabled = !true;
-                    Form1.F1.DI7关联功能文本框.Text = "DI5关联功能文本框";
-                    Form1.F1.DI7输入状态灯.Text = "DI5输入状态灯";
+                    Form1.F1.DI7关联功能文本框.Text = "DI7关联功能文本框";
+                    Form1.F1.DI7输入状态灯.Text = "DI7输入状态灯";
                     Form1.F1.DI7输入状态灯.BackColor= System.Drawing.Color.WhiteSmoke;
 
 
@@ -212,15 +212,15 @@ namespace KD调试软件
 
                     Form1.F1.DI6取反按钮.Enabled = !true;
                     Form1.F1.DI6恢复按钮.Enabled = !true;
-                    Form1.F1.DI6关联功能文本框.Text = "DI5关联功能文本框";
-                    Form1.F1.DI6输入状态灯.Text = "DI5输入状态灯";
+                    Form1.F1.DI6关联功能文本框.Text = "DI6关联功能文本框";
+                    Form1.F1.DI6输入状态灯.Text = "DI6输入状态灯";
                     Form1.F1.DI6输入状态灯.BackColor = System.Drawing.Color.WhiteSmoke;
 
 
                     Form1.F1.DI7取反按钮.Enabled = !true;
                     Form1.F1.DI7恢复按钮.Enabled = !true;
-                    Form1.F1.DI7关联功能文本框.Text = "DI5关联功能文本框";
-                    Form1.F1.DI7输入状态灯.Text = "DI5输入状态灯";
+                    Form1.F1.DI7关联功能文本框.Text = "DI7关联功能文本框";
+                    Form1.F1.DI7输入状态灯.Text = "DI7输入状态灯";
                     Form1.F1.DI7输入状态灯.BackColor = System.Drawing.Color.WhiteSmoke;
 
 
