@@ -25,6 +25,11 @@ namespace KD调试软件
         {
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.menu_端口号 = new System.Windows.Forms.ToolStripComboBox();
+            this.menu_波特率 = new System.Windows.Forms.ToolStripComboBox();
+            this.menu_通讯连接 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_广播模式 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_断开 = new System.Windows.Forms.ToolStripMenuItem();
             this.menu_参数文件 = new System.Windows.Forms.ToolStripMenuItem();
             this.menu_永久保存参数 = new System.Windows.Forms.ToolStripMenuItem();
             this.menu_内部使能控制 = new System.Windows.Forms.ToolStripMenuItem();
@@ -32,6 +37,7 @@ namespace KD调试软件
             this.menu权限登录 = new System.Windows.Forms.ToolStripMenuItem();
             this.menu_右击菜单 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menu_下载修改项 = new System.Windows.Forms.ToolStripMenuItem();
+            this.timer_轮询 = new System.Windows.Forms.Timer(this.components);
             this.label_通讯状态 = new System.Windows.Forms.Label();
             this.treeView参数选择 = new System.Windows.Forms.TreeView();
             this.combox_dg = new System.Windows.Forms.ComboBox();
@@ -110,6 +116,11 @@ namespace KD调试软件
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menu_端口号,
+            this.menu_波特率,
+            this.menu_通讯连接,
+            this.menu_广播模式,
+            this.menu_断开,
             this.menu_参数文件,
             this.menu_永久保存参数,
             this.menu_内部使能控制,
@@ -117,6 +128,36 @@ namespace KD调试软件
             this.menu权限登录});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
+            // 
+            // menu_端口号
+            // 
+            this.menu_端口号.Size = new System.Drawing.Size(120, 25);
+            this.menu_端口号.Name = "menu_端口号";
+            // 
+            // menu_波特率
+            // 
+            this.menu_波特率.Items.AddRange(new object[] { "9600", "19200", "38400", "57600", "115200" });
+            this.menu_波特率.Size = new System.Drawing.Size(80, 25);
+            this.menu_波特率.Text = "9600";
+            this.menu_波特率.Name = "menu_波特率";
+            // 
+            // menu_通讯连接
+            // 
+            this.menu_通讯连接.Text = "通讯连接";
+            this.menu_通讯连接.Click += new System.EventHandler(this.menu_通讯连接_Click);
+            this.menu_通讯连接.Name = "menu_通讯连接";
+            // 
+            // menu_广播模式
+            // 
+            this.menu_广播模式.Text = "广播模式";
+            this.menu_广播模式.Click += new System.EventHandler(this.menu_广播模式_Click);
+            this.menu_广播模式.Name = "menu_广播模式";
+            // 
+            // menu_断开
+            // 
+            this.menu_断开.Text = "断开";
+            this.menu_断开.Click += new System.EventHandler(this.menu_断开_Click);
+            this.menu_断开.Name = "menu_断开";
             // 
             // menu_参数文件
             // 
@@ -153,6 +194,11 @@ namespace KD调试软件
             // 
             this.menu_下载修改项.Text = "下载修改项";
             this.menu_下载修改项.Name = "menu_下载修改项";
+            // 
+            // timer_轮询
+            // 
+            this.timer_轮询.Interval = 500;
+            this.timer_轮询.Tick += new System.EventHandler(this.timer_轮询_Tick);
             // 
             // label_通讯状态
             // 
@@ -805,6 +851,11 @@ namespace KD调试软件
         #endregion
 
         public System.Windows.Forms.MenuStrip menuStrip1;
+        public System.Windows.Forms.ToolStripComboBox menu_端口号;
+        public System.Windows.Forms.ToolStripComboBox menu_波特率;
+        public System.Windows.Forms.ToolStripMenuItem menu_通讯连接;
+        public System.Windows.Forms.ToolStripMenuItem menu_广播模式;
+        public System.Windows.Forms.ToolStripMenuItem menu_断开;
         public System.Windows.Forms.ToolStripMenuItem menu_参数文件;
         public System.Windows.Forms.ToolStripMenuItem menu_永久保存参数;
         public System.Windows.Forms.ToolStripMenuItem menu_内部使能控制;
@@ -812,6 +863,7 @@ namespace KD调试软件
         public System.Windows.Forms.ToolStripMenuItem menu权限登录;
         public System.Windows.Forms.ContextMenuStrip menu_右击菜单;
         public System.Windows.Forms.ToolStripMenuItem menu_下载修改项;
+        public System.Windows.Forms.Timer timer_轮询;
         public System.Windows.Forms.Label label_通讯状态;
         public System.Windows.Forms.TreeView treeView参数选择;
         public System.Windows.Forms.ComboBox combox_dg;
