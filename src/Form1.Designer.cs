@@ -40,8 +40,8 @@ namespace KD调试软件
             this.timer_轮询 = new System.Windows.Forms.Timer(this.components);
             this.label_通讯状态 = new System.Windows.Forms.Label();
             this.treeView参数选择 = new System.Windows.Forms.TreeView();
-            this.combox_dg = new System.Windows.Forms.ComboBox();
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.combox_dg = new System.Windows.Forms.ComboBox();
             this.dataGridView2 = new System.Windows.Forms.DataGridView();
             this.DI1取反按钮 = new System.Windows.Forms.Button();
             this.DI1恢复按钮 = new System.Windows.Forms.Button();
@@ -182,6 +182,7 @@ namespace KD调试软件
             // menu权限登录
             // 
             this.menu权限登录.Text = "权限登录";
+            this.menu权限登录.Click += new System.EventHandler(this.menu权限登录_Click);
             this.menu权限登录.Name = "menu权限登录";
             // 
             // menu_右击菜单
@@ -193,6 +194,7 @@ namespace KD调试软件
             // menu_下载修改项
             // 
             this.menu_下载修改项.Text = "下载修改项";
+            this.menu_下载修改项.Click += new System.EventHandler(this.menu_下载修改项_Click);
             this.menu_下载修改项.Name = "menu_下载修改项";
             // 
             // timer_轮询
@@ -216,13 +218,6 @@ namespace KD调试软件
             this.treeView参数选择.TabIndex = 0;
             this.treeView参数选择.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView参数选择_AfterSelect);
             // 
-            // combox_dg
-            // 
-            this.combox_dg.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.combox_dg.Visible = false;
-            this.combox_dg.Name = "combox_dg";
-            this.combox_dg.TabIndex = 1;
-            // 
             // dataGridView1
             // 
             this.dataGridView1.AllowUserToAddRows = false;
@@ -232,8 +227,18 @@ namespace KD调试软件
             this.dataGridView1.Location = new System.Drawing.Point(210, 60);
             this.dataGridView1.RowHeadersVisible = false;
             this.dataGridView1.Size = new System.Drawing.Size(640, 560);
+            this.dataGridView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellClick);
+            this.dataGridView1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
             this.dataGridView1.Name = "dataGridView1";
-            this.dataGridView1.TabIndex = 2;
+            this.dataGridView1.TabIndex = 1;
+            // 
+            // combox_dg
+            // 
+            this.combox_dg.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.combox_dg.Visible = false;
+            this.combox_dg.SelectedIndexChanged += new System.EventHandler(this.combox_dg_SelectedIndexChanged);
+            this.combox_dg.Name = "combox_dg";
+            this.combox_dg.TabIndex = 2;
             // 
             // dataGridView2
             // 
@@ -830,8 +835,8 @@ namespace KD调试软件
             this.Controls.Add(this.DI1恢复按钮);
             this.Controls.Add(this.DI1取反按钮);
             this.Controls.Add(this.dataGridView2);
-            this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.combox_dg);
+            this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.treeView参数选择);
             this.Controls.Add(this.label_通讯状态);
             this.Controls.Add(this.menuStrip1);
@@ -866,8 +871,8 @@ namespace KD调试软件
         public System.Windows.Forms.Timer timer_轮询;
         public System.Windows.Forms.Label label_通讯状态;
         public System.Windows.Forms.TreeView treeView参数选择;
-        public System.Windows.Forms.ComboBox combox_dg;
         public System.Windows.Forms.DataGridView dataGridView1;
+        public System.Windows.Forms.ComboBox combox_dg;
         public System.Windows.Forms.DataGridView dataGridView2;
         public System.Windows.Forms.Button DI1取反按钮;
         public System.Windows.Forms.Button DI1恢复按钮;

@@ -16,6 +16,8 @@ namespace KD调试软件
         public Form1()
         {
             InitializeComponent();
+            //Mono 下菜单栏里的文本框宽度会排成0
+            menu密码输入.TextBox.MinimumSize = new System.Drawing.Size(80, 0);
             F1 = this;
         }
 
@@ -97,6 +99,105 @@ namespace KD调试软件
         {
             Tab1.mode(mode_Name, str);
             Tab1.readOnlyParam();
+            Tab1.passWord(new ushort[] { passWord });
+        }
+
+        //设置值编辑结束后检查
+        private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (dataGridView1.Columns[e.ColumnIndex].Name == "设置值")
+            {
+                Tab1.cellSet_Check(dataGridView1);
+                showMessage();
+            }
+        }
+
+        //可编辑的设置值单元格有选项时显示下拉框
+        private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && dataGridView1.Columns[e.ColumnIndex].Name == "设置值" && dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly == false)
+            {
+                string funName = dataGridView1.Rows[e.RowIndex].Cells["功能编号"].Value.ToString();
+                if (Tab1.cell_Judge_Combox(funName))
+                {
+                    Tab1.combox_show(funName);
+                }
+            }
+        }
+
+        //选中的选项所在列名即设置值
+        private void combox_dg_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (combox_dg.SelectedIndex < 0)
+            {
+                return;
+            }
+            DataGridViewRow row = dataGridView1.CurrentRow;
+            for (int i = 0; i < Sqlcode.combxTabel.Rows.Count; i++)
+            {
+                if (Sqlcode.combxTabel.Rows[i]["功能编号"].ToString() == row.Cells["功能编号"].Value.ToString())
+                {
+                    for (int j = 0; j < Sqlcode.combxTabel.Columns.Count - 1; j++)
+                    {
+                        if (Sqlcode.combxTabel.Rows[i][j].ToString() == combox_dg.SelectedItem.ToString())
+                        {
+                            row.Cells["设置值"].Value = Sqlcode.combxTabel.Columns[j].ColumnName;
+                            break;
+                        }
+                    }
+                    break;
+                }
+            }
+            combox_dg.Visible = false;
+            Tab1.cellSet_Check(dataGridView1);
+            showMessage();
+        }
+
+        //下载修改项：打√的行写入驱动器（广播模式下站号为0）
+        private void menu_下载修改项_Click(object sender, EventArgs e)
+        {
+            foreach (ushort i in Tab1.dataGridView_DownRdy(dataGridView1))
+            {
+                try
+                {
+                    ushort[][] data = Tab1.downData(dataGridView1, i);
+                    if (data[1] == null)
+                    {
+                        continue;
+                    }
+                    if (data[1].Length == 1)
+                    {
+                        ModbusRtu.writeRegister(data[0][0], data[1][0]);
+                    }
+                    else
+                    {
+                        ModbusRtu.writeRegisters(data[0][0], data[1]);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    my_MessageBoxgrade = "错误";
+                    my_MessageBoxwarning = dataGridView1.Rows[i].Cells["功能编号"].Value.ToString() + "下载失败：" + ex.Message;
+                }
+            }
+            Tab1.cellSetClear(dataGridView1);
+            showMessage();
+        }
+
+        //权限登录：输入的密码交给 Tab1.passWord，并在模式切换时沿用
+        private void menu权限登录_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                passWord = Convert.ToUInt16(menu密码输入.Text);
+            }
+            catch
+            {
+                my_MessageBoxgrade = "错误";
+                my_MessageBoxwarning = "请输入数字密码";
+                showMessage();
+                return;
+            }
             Tab1.passWord(new ushort[] { passWord });
         }
 

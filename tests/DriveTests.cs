@@ -76,7 +76,7 @@ namespace KD调试软件.Tests
     public class DriveTests
     {
         //读到一次轮询：P09_13 的当前值有了数
-        static void poll(Form1 f)
+        internal static void poll(Form1 f)
         {
             Ui.row("P09_13").Cells["当前值"].Value = "";
             Drive.wait(() => Ui.row("P09_13").Cells["当前值"].Value.ToString() != "");
