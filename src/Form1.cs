@@ -16,7 +16,7 @@ namespace KD调试软件
         public Form1()
         {
             InitializeComponent();
-            //Mono 下菜单栏里的文本框宽度会排成0
+            //Mono 下菜单栏里的文本框宽度为0，需给最小宽度
             menu密码输入.TextBox.MinimumSize = new System.Drawing.Size(80, 0);
             F1 = this;
         }
@@ -71,6 +71,7 @@ namespace KD调试软件
         //打开串口并设站号；打不开时提示并保持离线
         private bool connect(byte station)
         {
+            timer_轮询.Stop();
             try
             {
                 ModbusRtu.open(menu_端口号.Text, Convert.ToInt32(menu_波特率.Text));

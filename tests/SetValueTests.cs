@@ -85,15 +85,19 @@ namespace KD调试软件.Tests
         public void BroadcastDownload_ReachesStation0_BadRowNamed()
         {
             using (Drive d = new Drive(true))
-            using (Form1 f = Ui.open())
+            using (Form1 f = connect(d))
             {
-                f.menu_端口号.Text = d.Port;
+                //从通讯模式直接切到广播模式，轮询随之停止
                 f.menu_广播模式.PerformClick();
                 type(f, 0, "P00_00", "abc");
                 type(f, 0, "P00_01", "3");
                 Ui.During(() => f.menu_下载修改项.PerformClick());
                 Assert.Contains("P00_00下载失败", Assert.Single(Ui.messages));
-                Drive.wait(() => d.has("站0 06 写 1=3"));
+                //等过一个轮询周期：广播模式不轮询
+                DateTime end = DateTime.Now.AddSeconds(1);
+                Ui.During(() => Drive.wait(() => d.has("站0 06 写 1=3") && DateTime.Now > end));
+                Assert.Empty(Ui.messages);
+                Assert.Equal(System.Drawing.Color.Yellow, f.label_通讯状态.BackColor);
             }
         }
 
