@@ -72,11 +72,7 @@ namespace KD调试软件
         /// </summary>
         static byte[] request(byte[] frame, int replyLength)
         {
-            ushort crc = crc16(frame, frame.Length);
-            byte[] send = new byte[frame.Length + 2];
-            frame.CopyTo(send, 0);
-            send[frame.Length] = (byte)crc;
-            send[frame.Length + 1] = (byte)(crc >> 8);
+            byte[] send = withCrc(frame);
             port.DiscardInBuffer();
             port.Write(send, 0, send.Length);
             if (station == 0)
@@ -120,13 +116,24 @@ namespace KD调试软件
             }
         }
 
+        //连同校验码一起算 CRC，结果为0才对
         static void checkCrc(byte[] reply, int length)
         {
-            ushort crc = crc16(reply, length - 2);
-            if (reply[length - 2] != (byte)crc || reply[length - 1] != (byte)(crc >> 8))
+            if (crc16(reply, length) != 0)
             {
                 throw new Exception("应答 CRC 校验错误");
             }
+        }
+
+        //帧尾加 CRC（低字节在前）
+        public static byte[] withCrc(byte[] frame)
+        {
+            ushort crc = crc16(frame, frame.Length);
+            byte[] send = new byte[frame.Length + 2];
+            frame.CopyTo(send, 0);
+            send[frame.Length] = (byte)crc;
+            send[frame.Length + 1] = (byte)(crc >> 8);
+            return send;
         }
 
         //CRC-16（Modbus，多项式 0xA001，初值 0xFFFF）

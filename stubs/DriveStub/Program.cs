@@ -121,11 +121,7 @@ namespace KD调试软件
                 return; //广播不应答
             }
             reply[0] = 1;
-            byte[] send = new byte[reply.Length + 2];
-            reply.CopyTo(send, 0);
-            ushort crc = ModbusRtu.crc16(reply, reply.Length);
-            send[reply.Length] = (byte)crc;
-            send[reply.Length + 1] = (byte)(crc >> 8);
+            byte[] send = ModbusRtu.withCrc(reply);
             port.Write(send, 0, send.Length);
         }
     }
