@@ -75,6 +75,15 @@ namespace KD调试软件.Tests
 
     public class DriveTests
     {
+        //打开主窗体，连上替身并等到第一次轮询
+        internal static Form1 connect(Drive d)
+        {
+            Form1 f = Ui.open();
+            f.menu_端口号.Text = d.Port;
+            Ui.During(() => { f.menu_通讯连接.PerformClick(); poll(f); });
+            return f;
+        }
+
         //读到一次轮询：P09_13 的当前值有了数
         internal static void poll(Form1 f)
         {
@@ -86,10 +95,8 @@ namespace KD调试软件.Tests
         public void Connect_PollFillsPage_DisconnectGoesOffline()
         {
             using (Drive d = new Drive(true, "4=1", "913=65036", "916=3", "917=2500", "930=12", "931=5", "932=4", "933=16", "1220=5", "1221=1", "1300=1", "1307=6"))
-            using (Form1 f = Ui.open())
+            using (Form1 f = connect(d))
             {
-                f.menu_端口号.Text = d.Port;
-                Ui.During(() => { f.menu_通讯连接.PerformClick(); poll(f); });
                 Assert.Empty(Ui.messages);
                 Assert.Equal(Color.MediumSpringGreen, f.label_通讯状态.BackColor);
                 Assert.Equal("-500", Ui.row("P09_13").Cells["当前值"].Value.ToString());

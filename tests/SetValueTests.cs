@@ -7,14 +7,6 @@ namespace KD调试软件.Tests
 {
     public class SetValueTests
     {
-        static Form1 connect(Drive d)
-        {
-            Form1 f = Ui.open();
-            f.menu_端口号.Text = d.Port;
-            Ui.During(() => { f.menu_通讯连接.PerformClick(); DriveTests.poll(f); });
-            return f;
-        }
-
         //在树中选组，再在设置值单元格里输入
         static void type(Form1 f, int group, string funName, string text)
         {
@@ -29,7 +21,7 @@ namespace KD调试软件.Tests
         public void TypedValue_IsCheckedAgainstRange()
         {
             using (Drive d = new Drive(true))
-            using (Form1 f = connect(d))
+            using (Form1 f = DriveTests.connect(d))
             {
                 type(f, 0, "P00_04", "3");
                 Assert.Equal("√", Ui.row("P00_04").Cells["状态"].Value);
@@ -49,7 +41,7 @@ namespace KD调试软件.Tests
         public void ChosenOption_SetsItsValue()
         {
             using (Drive d = new Drive(true))
-            using (Form1 f = connect(d))
+            using (Form1 f = DriveTests.connect(d))
             {
                 DataGridViewCell cell = Ui.row("P00_04").Cells["设置值"];
                 f.dataGridView1.CurrentCell = cell;
@@ -67,7 +59,7 @@ namespace KD调试软件.Tests
         public void Download_WritesDrive_NextPollClearsMarks()
         {
             using (Drive d = new Drive(true))
-            using (Form1 f = connect(d))
+            using (Form1 f = DriveTests.connect(d))
             {
                 type(f, 0, "P00_00", "7");
                 type(f, 1, "P01_00", "-5");
@@ -85,7 +77,7 @@ namespace KD调试软件.Tests
         public void BroadcastDownload_ReachesStation0_BadRowNamed()
         {
             using (Drive d = new Drive(true))
-            using (Form1 f = connect(d))
+            using (Form1 f = DriveTests.connect(d))
             {
                 //从通讯模式直接切到广播模式，轮询随之停止
                 f.menu_广播模式.PerformClick();
@@ -105,7 +97,7 @@ namespace KD调试软件.Tests
         public void Passwords_UnlockAndLock()
         {
             using (Drive d = new Drive(true))
-            using (Form1 f = connect(d))
+            using (Form1 f = DriveTests.connect(d))
             {
                 Ui.During(() => f.menu权限登录.PerformClick());
                 Assert.Contains("请输入数字密码", Assert.Single(Ui.messages));
