@@ -229,6 +229,7 @@ namespace KD调试软件
             this.dataGridView1.Size = new System.Drawing.Size(640, 560);
             this.dataGridView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellClick);
             this.dataGridView1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
+            this.dataGridView1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dataGridView1_Scroll);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.TabIndex = 1;
             // 

@@ -1,5 +1,7 @@
 using System;
 using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace KD调试软件
@@ -237,7 +239,48 @@ namespace KD调试软件
         //树节点切换参数组
         private void treeView参数选择_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            //Mono 不许隐藏当前位置所在的行，先回到从不隐藏的第0行
+            cm.Position = 0;
             Tab1.treeView_to_dg(e.Node.Text);
+            dgTop(0);
+        }
+
+        //Mono 的 DataGridView 从私有字段 first_row_index 画起，点击、回车和滚轮会把隐藏行也算进去（.NET 无此字段）
+        private static FieldInfo firstRow = typeof(DataGridView).GetField("first_row_index", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        //纵向滚动后按滚动值重定首行
+        private void dataGridView1_Scroll(object sender, ScrollEventArgs e)
+        {
+            e.NewValue = dgTop(e.NewValue);
+        }
+
+        //首行取滚动值处的本组可见行（跳过折叠的第0行），最远到完整显示本组末行的那一页；返回所用的滚动值
+        private int dgTop(int value)
+        {
+            ScrollBar bar = dataGridView1.Controls.OfType<VScrollBar>().FirstOrDefault();
+            int page = dataGridView1.ClientSize.Height - dataGridView1.ColumnHeadersHeight;
+            int total = dataGridView1.Rows.GetRowsHeight(DataGridViewElementStates.Visible);
+            int off = 0;
+            foreach (DataGridViewRow r in dataGridView1.Rows)
+            {
+                if (firstRow != null && r.Visible && r.Height > r.MinimumHeight && (off + r.Height > value || total - off <= page))
+                {
+                    //越过本组末页时退回末页
+                    if (off + r.Height <= value)
+                    {
+                        value = off;
+                    }
+                    firstRow.SetValue(dataGridView1, r.Index);
+                    bar.Value = value;
+                    dataGridView1.Invalidate();
+                    return value;
+                }
+                if (r.Visible)
+                {
+                    off += r.Height;
+                }
+            }
+            return value;
         }
 
         /// <summary>

@@ -105,5 +105,47 @@ namespace KD调试软件.Tests
                 Assert.All(shown, s => Assert.StartsWith("P03_", s));
             }
         }
+
+        [Fact]
+        public void TreeNode_AfterRowMadeCurrent_ShowsNextGroup()
+        {
+            using (Form1 f = Ui.open())
+            {
+                f.dataGridView1.CurrentCell = Ui.row("P00_05").Cells["设置值"];
+                f.treeView参数选择.SelectedNode = f.treeView参数选择.Nodes[1];
+                Assert.True(Ui.row("P01_00").Visible);
+                Assert.False(Ui.row("P00_05").Visible);
+            }
+        }
+
+        //该行的设置值单元格在表格里看得见，且鼠标点在那里点中的正是该行
+        static bool onPage(DataGridView g, string funName)
+        {
+            Rectangle r = g.GetCellDisplayRectangle(g.Columns["设置值"].Index, Ui.row(funName).Index, false);
+            return r.Height > 0 && r.Bottom <= g.ClientSize.Height && g.HitTest(r.X + 1, r.Y + 1).RowIndex == Ui.row(funName).Index;
+        }
+
+        [Fact]
+        public void LongGroup_ClickAndWheel_KeepItsRowsOnPage()
+        {
+            using (Form1 f = Ui.open())
+            {
+                f.treeView参数选择.SelectedNode = f.treeView参数选择.Nodes[10];
+                Application.DoEvents();
+                //单击即把该单元格设为当前单元格
+                f.dataGridView1.CurrentCell = Ui.row("P14_02").Cells["设置值"];
+                Application.DoEvents();
+                Assert.True(onPage(f.dataGridView1, "P14_00"));
+                Assert.True(onPage(f.dataGridView1, "P14_02"));
+                for (int i = 0; i < 40; i++)
+                {
+                    typeof(Control).GetMethod("OnMouseWheel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f.dataGridView1, new object[] { new MouseEventArgs(MouseButtons.None, 0, 100, 100, -120) });
+                    Application.DoEvents();
+                }
+                Assert.True(onPage(f.dataGridView1, "P14_91"));
+                f.treeView参数选择.SelectedNode = f.treeView参数选择.Nodes[0];
+                Assert.True(onPage(f.dataGridView1, "P00_00"));
+            }
+        }
     }
 }
