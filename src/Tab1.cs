@@ -49,7 +49,7 @@ namespace KD调试软件
                         // The "-" placeholder is non-empty, so cellSet_Check still marks rows in
                         // broadcast mode even though no values were read.
                         Form1.F1.dataGridView1.Rows[i].Cells["当前值"].Value = "-";
-                        if (Form1.F1.dataGridView1.Rows[i].Cells["当前值"].Value.ToString() != "仅显示" && Form1.F1.dataGridView1.Rows[i].Cells["当前值"].Value.ToString() != "保留")
+                        if (Form1.F1.dataGridView1.Rows[i].Cells["出厂值"].Value.ToString() != "仅显示" && Form1.F1.dataGridView1.Rows[i].Cells["出厂值"].Value.ToString() != "保留" && Form1.F1.dataGridView1.Rows[i].Cells["设置值"].Value.ToString() != "---")
                         {
                             Form1.F1.dataGridView1.Rows[i].Cells["设置值"].ReadOnly = !true;
                         }
@@ -274,8 +274,9 @@ namespace KD调试软件
                     Form1.F1.label_通讯状态.BackColor = Color.MediumSpringGreen;
                     for (int i = 0; i < Form1.F1.dataGridView1.Rows.Count; i++)
                     {
-                        // Rows whose 当前值 reads "仅显示" or "保留" keep 设置值 read-only.
-                        if (Form1.F1.dataGridView1.Rows[i].Cells["当前值"].Value.ToString() != "仅显示" && Form1.F1.dataGridView1.Rows[i].Cells["当前值"].Value.ToString() != "保留")
+                        // Rows whose 出厂值 reads "仅显示" or "保留", or whose 设置值 is locked at "---", keep
+                        // 设置值 read-only.
+                        if (Form1.F1.dataGridView1.Rows[i].Cells["出厂值"].Value.ToString() != "仅显示" && Form1.F1.dataGridView1.Rows[i].Cells["出厂值"].Value.ToString() != "保留" && Form1.F1.dataGridView1.Rows[i].Cells["设置值"].Value.ToString() != "---")
                         {
                             Form1.F1.dataGridView1.Rows[i].Cells["设置值"].ReadOnly = !true;
                         }
@@ -771,8 +772,9 @@ namespace KD调试软件
                                         dataGridView1.Rows[j].Cells["设置值"].Value = "";
                                         Form1.my_MessageBoxgrade = "错误";
                                         Form1.my_MessageBoxwarning = dataGridView1.Rows[j].Cells["功能编号"].Value.ToString() + "设置值不在范围内，已重置。请重新输入";
-                                        // continue skips the 特殊设置 region below, so this row's 状态
-                                        // text and colour stay as they were before the check.
+                                        // The mark is cleared, but continue skips the 特殊设置 region
+                                        // below, so the 状态 colour stays until the next check.
+                                        Form1.F1.dataGridView1.Rows[j].Cells["状态"].Value = "";
                                         continue;
                                     }
                                     else
@@ -816,8 +818,9 @@ namespace KD调试软件
                     catch
                     {
                         // Reached when the set value, the current value or either limit is not a
-                        // number. In every such case the set value is cleared.
+                        // number. In every such case the set value and its mark are cleared.
                         dataGridView1.Rows[j].Cells["设置值"].Value = "";
+                        Form1.F1.dataGridView1.Rows[j].Cells["状态"].Value = "";
                         Form1.my_MessageBoxgrade = "错误";
                         Form1.my_MessageBoxwarning = dataGridView1.Rows[j].Cells["功能编号"].Value.ToString() + "设置值为非法数值，已重置。请重新输入";
                     }

@@ -106,6 +106,13 @@ namespace KD调试软件.Tests
                 f.menu权限登录.PerformClick();
                 Assert.False(Ui.row("P03_08").Cells["设置值"].ReadOnly);
                 Assert.True(Ui.row("P04_00").Cells["设置值"].ReadOnly);
+                //超级密码下切换模式：厂家组仍锁定，已解锁的行仍可写
+                foreach (ToolStripItem mode in new ToolStripItem[] { f.menu_广播模式, f.menu_通讯连接 })
+                {
+                    mode.PerformClick();
+                    Assert.True(Ui.row("P04_00").Cells["设置值"].ReadOnly);
+                    Assert.False(Ui.row("P03_08").Cells["设置值"].ReadOnly);
+                }
 
                 f.menu密码输入.Text = "621";
                 f.menu权限登录.PerformClick();
