@@ -97,11 +97,10 @@ namespace KD调试软件
             modeSwitch("离线模式", "通讯离线中！请连接通讯");
         }
 
-        //mode()会解锁设置值，切换后重新锁定只读行并按密码处理厂家参数组
+        //mode()只解锁未标"---"的设置值；厂家参数组启动时未标，切换后按密码处理
         private static void modeSwitch(string mode_Name, string str)
         {
             Tab1.mode(mode_Name, str);
-            Tab1.readOnlyParam();
             Tab1.passWord(new ushort[] { passWord });
         }
 
