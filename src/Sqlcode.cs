@@ -179,7 +179,7 @@ namespace KD调试软件
             }
             Form1.F1.treeView参数选择.Nodes.Clear();//treeview中节点初始化
             // Nodes are added in the same order as dgvGroup_ParamId, so node i matches group i.
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < dgvGroup_ParamId.Length; i++)
             {
                 switch (i)
                 {
