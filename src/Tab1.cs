@@ -638,10 +638,8 @@ namespace KD调试软件
             // Result layout: [0] holds the single register address. [1] holds one word for 16-bit
             // types, or two words with the low word first for 32-bit types.
             ushort[][] cell_val = new ushort[2][];
-            ushort[] addr = new ushort[1] ;
-            addr[0] = Sqlcode.funNameToAddr(dataGridView1.Rows[rowsId].Cells["功能编号"].Value.ToString());
             cell_val[0] = new ushort[1];
-            cell_val[0][0] = addr[0];
+            cell_val[0][0] = Sqlcode.funNameToAddr(dataGridView1.Rows[rowsId].Cells["功能编号"].Value.ToString());
 
 
             object str = dataGridView1.Rows[rowsId].Cells["设置值"].Value;
@@ -746,11 +744,10 @@ namespace KD调试软件
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
 
-                int j = i;
                 // Rows that fail this test get their mark cleared in the else branch. That covers
                 // an empty current value (offline), an empty set value, "---" (locked), or a
                 // display-only or reserved factory value.
-                if (dataGridView1.Rows[j].Cells["当前值"].Value.ToString() != "" && dataGridView1.Rows[j].Cells["设置值"].Value.ToString() != "" && dataGridView1.Rows[j].Cells["设置值"].Value.ToString() != "---" && dataGridView1.Rows[j].Cells["出厂值"].Value.ToString() != "仅显示" && dataGridView1.Rows[j].Cells["出厂值"].Value.ToString() != "保留")
+                if (dataGridView1.Rows[i].Cells["当前值"].Value.ToString() != "" && dataGridView1.Rows[i].Cells["设置值"].Value.ToString() != "" && dataGridView1.Rows[i].Cells["设置值"].Value.ToString() != "---" && dataGridView1.Rows[i].Cells["出厂值"].Value.ToString() != "仅显示" && dataGridView1.Rows[i].Cells["出厂值"].Value.ToString() != "保留")
                 {
                     try
                     {
@@ -762,19 +759,19 @@ namespace KD调试软件
                                 {
                                     // Values compare as Int64, so the full UInt32 range and
                                     // negative Int32 limits fit without overflow.
-                                    long set_cell = Convert.ToInt64(dataGridView1.Rows[j].Cells["设置值"].Value.ToString());
-                                    long now_cell = Convert.ToInt64(dataGridView1.Rows[j].Cells["当前值"].Value.ToString());
-                                    long min_cell = Convert.ToInt64(dataGridView1.Rows[j].Cells["最小值"].Value.ToString());
-                                    long max_cell = Convert.ToInt64(dataGridView1.Rows[j].Cells["最大值"].Value.ToString());
+                                    long set_cell = Convert.ToInt64(dataGridView1.Rows[i].Cells["设置值"].Value.ToString());
+                                    long now_cell = Convert.ToInt64(dataGridView1.Rows[i].Cells["当前值"].Value.ToString());
+                                    long min_cell = Convert.ToInt64(dataGridView1.Rows[i].Cells["最小值"].Value.ToString());
+                                    long max_cell = Convert.ToInt64(dataGridView1.Rows[i].Cells["最大值"].Value.ToString());
 
                                     if (set_cell > max_cell || set_cell < min_cell)
                                     {
-                                        dataGridView1.Rows[j].Cells["设置值"].Value = "";
+                                        dataGridView1.Rows[i].Cells["设置值"].Value = "";
                                         Form1.my_MessageBoxgrade = "错误";
-                                        Form1.my_MessageBoxwarning = dataGridView1.Rows[j].Cells["功能编号"].Value.ToString() + "设置值不在范围内，已重置。请重新输入";
+                                        Form1.my_MessageBoxwarning = dataGridView1.Rows[i].Cells["功能编号"].Value.ToString() + "设置值不在范围内，已重置。请重新输入";
                                         // The mark is cleared, but continue skips the 特殊设置 region
                                         // below, so the 状态 colour stays until the next check.
-                                        Form1.F1.dataGridView1.Rows[j].Cells["状态"].Value = "";
+                                        Form1.F1.dataGridView1.Rows[i].Cells["状态"].Value = "";
                                         continue;
                                     }
                                     else
@@ -783,12 +780,12 @@ namespace KD调试软件
                                         // A mark means the set value differs from what the drive
                                         // reports. dataGridView_DownRdy collects exactly these
                                         // rows.
-                                        Form1.F1.dataGridView1.Rows[j].Cells["状态"].Value = "√";
+                                        Form1.F1.dataGridView1.Rows[i].Cells["状态"].Value = "√";
                                     }
                                     else
                                     if (set_cell == now_cell)
                                     {
-                                        Form1.F1.dataGridView1.Rows[j].Cells["状态"].Value = "";
+                                        Form1.F1.dataGridView1.Rows[i].Cells["状态"].Value = "";
                                     }
 
                                 }
@@ -798,13 +795,13 @@ namespace KD调试软件
                             // value. Any non-empty set value is marked.
                             case "广播模式":
                                 {
-                                    if (dataGridView1.Rows[j].Cells["设置值"].Value.ToString() != "")
+                                    if (dataGridView1.Rows[i].Cells["设置值"].Value.ToString() != "")
                                     {
-                                        Form1.F1.dataGridView1.Rows[j].Cells["状态"].Value = "√";
+                                        Form1.F1.dataGridView1.Rows[i].Cells["状态"].Value = "√";
                                     }
-                                    if (dataGridView1.Rows[j].Cells["设置值"].Value.ToString() == "")
+                                    if (dataGridView1.Rows[i].Cells["设置值"].Value.ToString() == "")
                                     {
-                                        Form1.F1.dataGridView1.Rows[j].Cells["状态"].Value = "";
+                                        Form1.F1.dataGridView1.Rows[i].Cells["状态"].Value = "";
                                     }
                                 }
                               
@@ -819,29 +816,29 @@ namespace KD调试软件
                     {
                         // Reached when the set value, the current value or either limit is not a
                         // number. In every such case the set value and its mark are cleared.
-                        dataGridView1.Rows[j].Cells["设置值"].Value = "";
-                        Form1.F1.dataGridView1.Rows[j].Cells["状态"].Value = "";
+                        dataGridView1.Rows[i].Cells["设置值"].Value = "";
+                        Form1.F1.dataGridView1.Rows[i].Cells["状态"].Value = "";
                         Form1.my_MessageBoxgrade = "错误";
-                        Form1.my_MessageBoxwarning = dataGridView1.Rows[j].Cells["功能编号"].Value.ToString() + "设置值为非法数值，已重置。请重新输入";
+                        Form1.my_MessageBoxwarning = dataGridView1.Rows[i].Cells["功能编号"].Value.ToString() + "设置值为非法数值，已重置。请重新输入";
                     }
 
 
                 }
                 else
                 {
-                    Form1.F1.dataGridView1.Rows[j].Cells["状态"].Value = "";
+                    Form1.F1.dataGridView1.Rows[i].Cells["状态"].Value = "";
                 }
                 #region 特殊设置
-                if (Form1.F1.dataGridView1.Rows[j].Cells["状态"].Value.ToString() == "√")
+                if (Form1.F1.dataGridView1.Rows[i].Cells["状态"].Value.ToString() == "√")
                 {
-                    Form1.F1.dataGridView1.Rows[j].Cells["状态"].Style.ForeColor = System.Drawing.Color.White;
-                    Form1.F1.dataGridView1.Rows[j].Cells["状态"].Style.BackColor = System.Drawing.Color.DarkGreen;
+                    Form1.F1.dataGridView1.Rows[i].Cells["状态"].Style.ForeColor = System.Drawing.Color.White;
+                    Form1.F1.dataGridView1.Rows[i].Cells["状态"].Style.BackColor = System.Drawing.Color.DarkGreen;
                 }
-                if (Form1.F1.dataGridView1.Rows[j].Cells["状态"].Value.ToString() == "")
+                if (Form1.F1.dataGridView1.Rows[i].Cells["状态"].Value.ToString() == "")
                 {
                     // An unmarked status cell takes the back colour of its own 功能编号 cell, so it
                     // blends with its row.
-                    Form1.F1.dataGridView1.Rows[j].Cells["状态"].Style.BackColor = Form1.F1.dataGridView1.Rows[j].Cells["功能编号"].Style.BackColor;
+                    Form1.F1.dataGridView1.Rows[i].Cells["状态"].Style.BackColor = Form1.F1.dataGridView1.Rows[i].Cells["功能编号"].Style.BackColor;
                 }
                 #endregion
             }
