@@ -485,9 +485,9 @@ namespace KD调试软件
                     // GetCellDisplayRectangle is relative to the grid, so adding the grid's
                     // Location puts the combo box over the cell only when both share the same
                     // parent. CurrentCell must not be null here.
-                    int a = Form1.F1.dataGridView1.GetCellDisplayRectangle(Form1.F1.dataGridView1.CurrentCell.ColumnIndex, Form1.F1.dataGridView1.CurrentCell.RowIndex, false).X + Form1.F1.dataGridView1.Location.X;
-                    int b = Form1.F1.dataGridView1.GetCellDisplayRectangle(Form1.F1.dataGridView1.CurrentCell.ColumnIndex, Form1.F1.dataGridView1.CurrentCell.RowIndex, false).Y + Form1.F1.dataGridView1.Location.Y;
-                    Form1.F1.combox_dg.Location = new Point(a, b);
+                    int x = Form1.F1.dataGridView1.GetCellDisplayRectangle(Form1.F1.dataGridView1.CurrentCell.ColumnIndex, Form1.F1.dataGridView1.CurrentCell.RowIndex, false).X + Form1.F1.dataGridView1.Location.X;
+                    int y = Form1.F1.dataGridView1.GetCellDisplayRectangle(Form1.F1.dataGridView1.CurrentCell.ColumnIndex, Form1.F1.dataGridView1.CurrentCell.RowIndex, false).Y + Form1.F1.dataGridView1.Location.Y;
+                    Form1.F1.combox_dg.Location = new Point(x, y);
                     Form1.F1.combox_dg.Width= Form1.F1.dataGridView1.Columns["设置值"].Width;
                     Form1.F1.combox_dg.BackColor = Form1.F1.dataGridView1.Rows[Form1.F1.dataGridView1.CurrentCell.RowIndex].Cells["设置值"].Style.BackColor;
                     
@@ -614,17 +614,17 @@ namespace KD调试软件
         /// <returns></returns>
         public static ushort[] dataGridView_DownRdy(System.Windows.Forms.DataGridView dataGridView1)
         {
-            List<ushort> ia = new List<ushort>();
+            List<ushort> rowsId = new List<ushort>();
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
                 if (dataGridView1.Rows[i].Cells["状态"].Value.ToString() == "√")
                 {
                     // Collects row indexes, not register addresses; downData takes such a row
                     // index and looks up the address itself.
-                    ia.Add((ushort)i);
+                    rowsId.Add((ushort)i);
                 }
             }
-            return ia.ToArray();
+            return rowsId.ToArray();
         }
 
         /// <summary>
@@ -1065,21 +1065,21 @@ namespace KD调试软件
         public static void motor_Status()
         {
 
-            string str_X = "";
+            string str_Mode = "";
             // Mode codes not listed, for example 5, leave the mode label empty.
             switch (Form1.F1.dataGridView1.Rows[Sqlcode.dgvAllParamName_Id.IndexOf("P00_04")].Cells["当前值"].Value.ToString())
             {
-                case "0": str_X = "脉冲位置"; break;
-                case "1": str_X = "内部速度"; break;
-                case "2": str_X = "试运行"; break;
-                case "3": str_X = "JOG点动"; break;
-                case "4": str_X = "厂家调零"; break;
-                case "6": str_X = "模拟量速度"; break;
-                case "7": str_X = "模拟量转矩"; break;
-                case "8": str_X = "通讯位置"; break;
-                case "9": str_X = "通讯速度"; break;
-                case "10": str_X = "通讯转矩"; break;
-                case "11": str_X = "内部多段位"; break;
+                case "0": str_Mode = "脉冲位置"; break;
+                case "1": str_Mode = "内部速度"; break;
+                case "2": str_Mode = "试运行"; break;
+                case "3": str_Mode = "JOG点动"; break;
+                case "4": str_Mode = "厂家调零"; break;
+                case "6": str_Mode = "模拟量速度"; break;
+                case "7": str_Mode = "模拟量转矩"; break;
+                case "8": str_Mode = "通讯位置"; break;
+                case "9": str_Mode = "通讯速度"; break;
+                case "10": str_Mode = "通讯转矩"; break;
+                case "11": str_Mode = "内部多段位"; break;
                 default:break;
             }
             
@@ -1091,7 +1091,7 @@ namespace KD调试软件
             Int32 motor_OriginLocat = System.Convert.ToInt32(Form1.F1.dataGridView1.Rows[Sqlcode.dgvAllParamName_Id.IndexOf("P12_19")].Cells["当前值"].Value.ToString());
             Int32 motor_OriginLocatH16 = System.Convert.ToInt32(Form1.F1.dataGridView1.Rows[Sqlcode.dgvAllParamName_Id.IndexOf("P12_18")].Cells["当前值"].Value.ToString());
 
-            Form1.F1.label_模式状态.Text = str_X;
+            Form1.F1.label_模式状态.Text = str_Mode;
             // The high part is scaled by 10000, not 65536. Example: high 3 and low 2500 show
             // 32500.
             Form1.F1.label_脉冲个数.Text = (motor_pulseH16 * 10000 + motor_pulse).ToString();
